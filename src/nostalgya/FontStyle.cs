@@ -1,0 +1,7 @@
+namespace Nostalgya
+{
+    public enum FontStyle
+    {
+        Score
+    }
+}
