@@ -28,7 +28,7 @@ namespace Nostalgya
 
         public Keys Get(GamePadKeys gk)
         {
-            return Keys.None;
+            return bindings.ContainsKey(gk) ? bindings[gk][0] : Keys.None;
         }
     }
 }

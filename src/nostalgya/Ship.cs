@@ -1052,7 +1052,7 @@ namespace Nostalgya
                         temppos.Y += (float)Math.Sin(angle) * max;
                     }
                     batch.Draw(texturechain, temppos, null, 
-                        new Color(255, 255, 255, (byte)(255 - (i * 15))));
+                        new Color(255, 255, 255, 255 - (i * 15)));
                 }
                 batch.End();
             }

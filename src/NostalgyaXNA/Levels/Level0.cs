@@ -197,7 +197,9 @@ namespace Nostalgya
             ship.Health -= damage;
             if (ship.Health <= 0) {
                 if(plindex != null)
-                    Game.Players[(int)plindex].Score += ship.GetScore();
+                    foreach (Player player in Game.Players)
+                        if (player.Index == plindex)
+                            player.Score += ship.GetScore();
 
                 // Create bonus
                 if (ship.Type == Ship.ShipType.BonusBob) {

@@ -180,7 +180,7 @@ namespace Nostalgya
       playerjoinBlend=1.0f;
       paused=false;
 
-      musicCue=Sound.Play((Sounds)((int)Sounds.LevelMusic+((Game.GameLevel-1)&1)));
+      musicCue=Sound.Play((Sounds)((int)Sounds.InGameMusic+((Game.GameLevel-1)&1)));
     }
 
 		public override GameState.Id Update(TimeSpan time, TimeSpan elapsedTime)
