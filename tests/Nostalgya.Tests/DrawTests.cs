@@ -93,7 +93,6 @@ namespace Nostalgya.Tests
             game.Run(() =>
             {
                 TestLevel level = TestLevel.Start(1, 1);
-                Frames(level, 60);
                 Player player = Game.Players[0];
                 int x = (int)player.Position.X, top = (int)(player.Position.Y - player.Center.Y);
                 Color[] pixels = Draw(level.Draw);

@@ -16,7 +16,8 @@ namespace Nostalgya.Tests
         public BulletList EnemyBullets { get { return enemyBullets; } }
         public Physio Scene { get { return scene; } }
 
-        /// <summary>Starts level n for one or two players, as pilot select and the level changes do, and presses A at "get ready".</summary>
+        /// <summary>Starts level n for one or two players, as pilot select and the level changes do, presses A at "get ready"
+        /// and lets the players fly in.</summary>
         public static TestLevel Start(int n, int players)
         {
             Game.Pads = new PlayerIndex[] { PlayerIndex.One, PlayerIndex.Two };
@@ -35,6 +36,7 @@ namespace Nostalgya.Tests
             Assert.True(Game.Players[0].Paused);
             Press(level, Keys.Z);
             Assert.False(Game.Players[0].Paused);
+            Frames(level, 60);
             return level;
         }
 
@@ -82,7 +84,7 @@ namespace Nostalgya.Tests
             game.Run(() =>
             {
                 TestLevel level = TestLevel.Start(1, 1);
-                Frames(level, 110);
+                Frames(level, 50);
                 Assert.Equal(0, level.Ships.Count);
                 Frames(level, 12);
                 Ship first = null;
@@ -99,7 +101,6 @@ namespace Nostalgya.Tests
             {
                 TestLevel level = TestLevel.Start(1, 1);
                 Player player = Game.Players[0];
-                Frames(level, 60);
                 Ship target = new Ship(Ship.FindShipIndex(Ship.ShipType.Mine, Ship.ShipLevel.One), Vector2.Zero, player.Position + new Vector2(300, 0));
                 target.Health = 3;
                 level.Ships.Add(target);
@@ -126,7 +127,6 @@ namespace Nostalgya.Tests
             {
                 TestLevel level = TestLevel.Start(1, 1);
                 Player player = Game.Players[0];
-                Frames(level, 60);
                 level.Shoot(player, Ship.ShipType.BonusBob, Ship.ShipLevel.Three, 1);
                 Bonus token = null;
                 foreach (Bonus b in level.Bonuses) token = b;
@@ -213,7 +213,6 @@ namespace Nostalgya.Tests
             {
                 TestLevel level = TestLevel.Start(1, 1);
                 Player player = Game.Players[0];
-                Frames(level, 60);
                 Press(level, Keys.Enter);
                 Vector2 position = player.Position;
                 Frames(level, 30, Keys.Right);
@@ -244,13 +243,11 @@ namespace Nostalgya.Tests
             game.Run(() =>
             {
                 TestLevel level = TestLevel.Start(1, 1);
-                Frames(level, 60);
                 level.Shoot(Game.Players[0], Ship.ShipType.Boss, Ship.ShipLevel.One, 1);
                 Assert.Equal(GameState.Id.None, Frames(level, 60));
                 Assert.Equal(GameState.Id.NextLevel, Frames(level, 3 * 60));
 
                 level = TestLevel.Start(4, 1);
-                Frames(level, 60);
                 level.Shoot(Game.Players[0], Ship.ShipType.Boss, Ship.ShipLevel.One, 1);
                 Assert.Equal(GameState.Id.Ending, Frames(level, 4 * 60));
             });
