@@ -277,7 +277,7 @@ namespace Nostalgya
                     }
                     else if (XInputHelper.GamePads[padIndex].RightTriggerDown || XInputHelper.GamePads[padIndex].ADown)
                     {
-                        bullets.AddPlayerBullet(index, position, WeaponType.Missile, 1, weaponDamage[(int)weapon]);
+                        bullets.AddPlayerBullet(index, position, WeaponType.Missile, 1, weaponDamage[6]);
                         missileDelay = weaponFireRate[6];
                         Sound.PlayCue(Sounds.LaunchMissile);
                     }
@@ -292,7 +292,7 @@ namespace Nostalgya
                     }
                     else if (XInputHelper.GamePads[padIndex].RightTriggerDown || XInputHelper.GamePads[padIndex].ADown)
                     {
-                        bullets.AddPlayerBullet(index, position, WeaponType.HomingMissile, 1, weaponDamage[(int)weapon]);
+                        bullets.AddPlayerBullet(index, position, WeaponType.HomingMissile, 1, weaponDamage[7]);
                         homingDelay = weaponFireRate[7];
                         Sound.PlayCue(Sounds.LaunchMissile);
                     }

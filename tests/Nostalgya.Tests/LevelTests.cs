@@ -147,8 +147,20 @@ namespace Nostalgya.Tests
                 Assert.True(player.Missiles && player.HomingMissile);
                 Assert.Equal(1, player.Shields);
                 Frames(level, 90, Keys.Z);
-                Assert.Contains(level.PlayerBullets.Cast<BulletPlayer>(), b => b.Type == Player.WeaponType.Missile);
-                Assert.Contains(level.PlayerBullets.Cast<BulletPlayer>(), b => b.Type == Player.WeaponType.HomingMissile);
+                Assert.Contains(level.PlayerBullets.Cast<BulletPlayer>(), b => b.Type == Player.WeaponType.Missile && b.Damage == 10);
+                Assert.Contains(level.PlayerBullets.Cast<BulletPlayer>(), b => b.Type == Player.WeaponType.HomingMissile && b.Damage == 18);
+
+                // A ship that a bullet kills on the shield is scored once
+                level.Quiet(1);
+                int score = player.Score;
+                Vector2 at = player.Position + (player.GetShieldPosition(0) + new Vector2(16, 16) - player.Position) * 1.5f;
+                Ship ship = new Ship(Ship.FindShipIndex(Ship.ShipType.Mine, Ship.ShipLevel.One), Vector2.Zero, at);
+                ship.Health = 1;
+                level.Ships.Add(ship);
+                level.PlayerBullets.AddPlayerBullet(player.Index, at - new Vector2(32, 0), Player.WeaponType.Default, 1, 1);
+                Frames(level, 1);
+                Assert.True(ship.Delete);
+                Assert.Equal(score + ship.GetScore(), player.Score);
             });
         }
 

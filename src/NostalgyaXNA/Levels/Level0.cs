@@ -142,7 +142,7 @@ namespace Nostalgya
                                 var pos = player.GetShieldPosition(i);
                                 Rectangle sprite = new Rectangle((int)(ship.Position.X - ship.Center.X), (int)(ship.Position.Y - ship.Center.Y), (int)(ship.Size.X * ship.Scale.X), (int)(ship.Size.Y * ship.Scale.Y));
                                 Rectangle shield = new Rectangle((int)pos.X, (int)pos.Y, shieldTexture.Width, shieldTexture.Height);
-                                if (sprite.Intersects(shield)) {
+                                if (!ship.Delete && sprite.Intersects(shield)) {
                                     HitEnemy(ship, 1, player.Index);
                                 }
                             }
