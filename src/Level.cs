@@ -610,7 +610,7 @@ namespace Nostalgya
           batch.Draw(life,new Vector2(xOfs+100+j*32,18),playerColors[playerIdx]);
 
         // weapon
-        if (player.Weapon>Weapon.NORMAL)
+        if (player.Weapon>Player.WeaponType.Default)
         {
           int weaponTexHeight=weapons.Height/5; // five weapons are listed in weapons.tga
           Rectangle weaponRect=new Rectangle(0,((int)player.Weapon-1)*weaponTexHeight,weapons.Width,weaponTexHeight);
@@ -618,7 +618,7 @@ namespace Nostalgya
         }
 
         // ammo
-        if (player.Weapon>Weapon.STRAIGHT)
+        if (player.Weapon>Player.WeaponType.Max)
         {
           Color[] colors=
           {
@@ -628,7 +628,7 @@ namespace Nostalgya
             new Color(180,0,200)
           };
           texture=Game.ContentManager.Load<Texture2D>(Game.Settings.MediaPath+"textures\\white");
-          Vector4 colvec=colors[player.Weapon-Weapon.STRAIGHT-1].ToVector4(); colvec.W=0.5f;
+          Vector4 colvec=colors[player.Weapon-Player.WeaponType.Max-1].ToVector4(); colvec.W=0.5f;
           batch.Draw(texture,new Vector2(xOfs+285,60),null,new Color(colvec),0,Vector2.Zero,new Vector2(player.Ammo/64.0f,0.5f),SpriteEffects.None,0.1f);
         }
       }

@@ -179,7 +179,7 @@ namespace Nostalgya.Tests
                     level.EnemyBullets.AddEnemyBullet(player.Position, BulletEnemy.Types.Laser);
                     Frames(level, 1);
                     Assert.Equal(lives, player.Lives);
-                    Assert.Equal(Weapon.NORMAL, player.Weapon);
+                    Assert.Equal(Player.WeaponType.Default, player.Weapon);
                 }
                 Assert.Equal(GameState.Id.None, Frames(level, 8 * 60));
                 Assert.Equal(GameState.Id.Hiscores, Frames(level, 2 * 60));
