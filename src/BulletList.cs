@@ -12,7 +12,7 @@ namespace Nostalgya
         // Players' bullets in the order of Player.WeaponType, then enemies' in the order of BulletEnemy.Types
         static string[] bulletFileNames = new string[] { "bullet", "bulletmax", "bulletphoton", "bulletplasma", "bulletmagma", "bulletpulverizer", "missile", "homingmissile", "enemybullet", "enemylaser", "enemybeam", "enemymissile" };
         static float[] bulletSpeeds = new float[] { 16, 24, 21, 18, 12, 10, 2, 2 };
-        const int enemyBulletFiles = 8;
+        const int firstEnemyBulletFile = 8;
 
         Texture2D[] textures;
         SpriteBatch batch;
@@ -42,7 +42,7 @@ namespace Nostalgya
             batch.Begin();
             foreach (Physio b in this)
             {
-                int t = (b is BulletPlayer) ? (int)((BulletPlayer)b).Type : enemyBulletFiles + (int)((BulletEnemy)b).Type;
+                int t = (b is BulletPlayer) ? (int)((BulletPlayer)b).Type : firstEnemyBulletFile + (int)((BulletEnemy)b).Type;
                 batch.Draw(textures[t], b.Position, null, Color.White, b.Rotation, b.Center, b.Scale, SpriteEffects.None, 0.5f);
             }
             batch.End();
@@ -85,7 +85,7 @@ namespace Nostalgya
 
         public void AddEnemyBullet(Vector2 position, BulletEnemy.Types type)
         {
-            Texture2D t = textures[enemyBulletFiles + (int)type];
+            Texture2D t = textures[firstEnemyBulletFile + (int)type];
             Add(new BulletEnemy(position, type, new Vector2(t.Width, t.Height)));
         }
 

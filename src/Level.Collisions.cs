@@ -172,17 +172,17 @@ namespace Nostalgya
                 player.Paused = true;
                 player.CollisionOff = true;
                 player.Delete = true;
-                int dans = 0, p = 0;
+                int playersLeft = 0, p = 0;
                 foreach (var checkPlayer in Game.Players) {
                     if (checkPlayer.Lives > 0) {
                         Game.Players = new Player[1] { Game.Players[p] };
-                        dans++;
+                        playersLeft++;
                     }
                     p++;
                 }
 
                 // Enter end game, if no players are left
-                if (dans == 0) {
+                if (playersLeft == 0) {
                     Sound.Stop(musicCue);
                     musicCue = Sound.Play(Sounds.EndMusic);
                     levelEndFade = 0;

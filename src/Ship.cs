@@ -330,7 +330,7 @@ namespace Nostalgya
         private int health;
         private int hitDelay;
         private bool collOn = true;
-        private float single;
+        private float phase;
         private int firedelay;
         private Texture2D[] textures = new Texture2D[shipInfoFileNames.Length];
         private Texture2D texturechain;
@@ -565,8 +565,8 @@ namespace Nostalgya
                                 enemyfire = 6;
                                 break;
                             case ShipType.Mosquito:
-                                single += 0.1f;
-                                addvel = new Vector2(-4, (float)Math.Sin(single) * 5.0f);
+                                phase += 0.1f;
+                                addvel = new Vector2(-4, (float)Math.Sin(phase) * 5.0f);
                                 Animate(0.3f, false);
                                 enemyfire = 3;
                                 break;
@@ -600,8 +600,8 @@ namespace Nostalgya
                                 }
                                 break;
                             case ShipType.UFO:
-                                single += 0.2f;
-                                float sc = ((float)Math.Cos(single) / 7) + 1;
+                                phase += 0.2f;
+                                float sc = ((float)Math.Cos(phase) / 7) + 1;
                                 scale = new Vector2(sc, sc);
                                 addvel = velocity;
                                 Animate(0.3f, false);
@@ -625,14 +625,14 @@ namespace Nostalgya
                                 Animate(0.3f, true);
                                 break;
                             case ShipType.Bouncer:
-                                if (single == 0 && position.X > 640)
+                                if (phase == 0 && position.X > 640)
                                 {
                                     addvel.X = (-214 - (position.X - 640)) / 40;
                                 }
                                 else
                                 {
-                                    single += 0.01f;
-                                    addvel = -(new Vector2((float)Math.Cos(single), -(float)Math.Sin(single))) * 2;
+                                    phase += 0.01f;
+                                    addvel = -(new Vector2((float)Math.Cos(phase), -(float)Math.Sin(phase))) * 2;
                                 }
                                 if (level < ShipLevel.Three)
                                 {
@@ -641,29 +641,29 @@ namespace Nostalgya
                                 enemyfire = 5;
                                 break;
                             case ShipType.BigFly:
-                                single -= 0.032f;
-                                addvel = new Vector2(-4.0f, (float)Math.Sin(single) * 10.0f);
+                                phase -= 0.032f;
+                                addvel = new Vector2(-4.0f, (float)Math.Sin(phase) * 10.0f);
                                 RotationFromDir(addvel);
                                 enemyfire = 12;
                                 break;
                             case ShipType.Bomber:
-                                single += 0.1f;
-                                if (single < 20 || position.X < 160)
+                                phase += 0.1f;
+                                if (phase < 20 || position.X < 160)
                                 {
                                     collOn = true;
                                     enemyfire = 30;
                                 }
-                                else if (single > 58)
+                                else if (phase > 58)
                                 {
                                     collOn = false;
                                     scale *= 1.005f;
                                     if (scale.X >= 1)
                                     {
                                         scale = new Vector2(1, 1);
-                                        single = 0;
+                                        phase = 0;
                                     }
                                 }
-                                else if (single > 20 && single < 28)
+                                else if (phase > 20 && phase < 28)
                                 {
                                     collOn = false;
                                     scale *= 0.995f;
@@ -682,18 +682,18 @@ namespace Nostalgya
                                 }
                                 break;
                             case ShipType.Destroyer:
-                                single += 0.1f;
-                                if (single > 20)
+                                phase += 0.1f;
+                                if (phase > 20)
                                 {
-                                    single = 0;
+                                    phase = 0;
                                 }
                                 else
                                 {
                                     if (position.X < 320)
-                                        addvel.X = -single;
+                                        addvel.X = -phase;
                                     else
-                                        addvel.X = single - 11;
-                                    if (single > 10)
+                                        addvel.X = phase - 11;
+                                    if (phase > 10)
                                     {
                                         if (random.Next(100) >= 98)
                                         {
@@ -703,7 +703,7 @@ namespace Nostalgya
                                                                    BulletEnemy.Types.Laser);
                                             Sound.PlayCue(Sounds.EnemyFireLaser);
                                         }
-                                        addvel.Y = (float)Math.Sin(single - 10) * 3.0f;
+                                        addvel.Y = (float)Math.Sin(phase - 10) * 3.0f;
                                     }
                                 }
                                 if (addvel.X < -10)
@@ -729,29 +729,29 @@ namespace Nostalgya
                                 break;
                             case ShipType.Nefastus:
                                 addvel.X = -0.5f;
-                                single += 0.1f;
-                                if (single > 10)
+                                phase += 0.1f;
+                                if (phase > 10)
                                 {
                                     float dist2 = FindClosestPlayer().Y - 24 - position.Y;
                                     addvel.Y = dist2 / 10;
                                     if (Math.Abs((int)dist2) < 2)
                                     {
-                                        single = 0;
+                                        phase = 0;
                                         bullets.AddEnemyBullet(position + new Vector2(0, 32), BulletEnemy.Types.Beam);
                                         Sound.PlayCue(Sounds.EnemyFireBeam);
                                     }
                                 }
                                 break;
                             case ShipType.Spheroid:
-                                single += 0.05f;
-                                addvel = new Vector2(-0.5f, (float)Math.Sin(single) * 5.0f);
+                                phase += 0.05f;
+                                addvel = new Vector2(-0.5f, (float)Math.Sin(phase) * 5.0f);
                                 enemyfire = 12;
                                 break;
                             case ShipType.Striker:
-                                single -= 0.02f;
+                                phase -= 0.02f;
                                 if (position.X > 640)
                                 {
-                                    addvel = new Vector2(-1, (float)Math.Sin(single) * 4);
+                                    addvel = new Vector2(-1, (float)Math.Sin(phase) * 4);
                                     if ((random.Next(100) == 49))
                                     {
                                         bullets.AddEnemyBullet(position + new Vector2(-64, 24), BulletEnemy.Types.Laser);
@@ -761,7 +761,7 @@ namespace Nostalgya
                                 else
                                 {
                                     velocity.X -= 0.2f;
-                                    addvel = new Vector2(velocity.X, (float)Math.Sin(single) * 2);
+                                    addvel = new Vector2(velocity.X, (float)Math.Sin(phase) * 2);
                                 }
                                 break;
                             case ShipType.Transporter:
@@ -781,8 +781,8 @@ namespace Nostalgya
                                 enemyfire = 12;
                                 break;
                             case ShipType.Zapper:
-                                single += 0.02f;
-                                addvel = new Vector2(-0.5f, (float)Math.Sin(single) * 4.0f);
+                                phase += 0.02f;
+                                addvel = new Vector2(-0.5f, (float)Math.Sin(phase) * 4.0f);
                                 if ((random.Next(100) == 49))
                                 {
                                     bullets.AddEnemyBullet(position + new Vector2(32, -64), BulletEnemy.Types.Laser);
@@ -791,8 +791,8 @@ namespace Nostalgya
                                 }
                                 break;
                             case ShipType.BonusBob:
-                                single += 0.05f;
-                                addvel = new Vector2(-4, (float)Math.Sin(single) * 3);
+                                phase += 0.05f;
+                                addvel = new Vector2(-4, (float)Math.Sin(phase) * 3);
                                 Animate(0.6f, false);
                                 RotationFromDir(addvel);
                                 break;
@@ -824,8 +824,8 @@ namespace Nostalgya
                                         }
                                         if (addvel.X > -2.0f)
                                         {
-                                            single += 0.02f;
-                                            addvel.Y = (float)Math.Sin(single) * 4.0f;
+                                            phase += 0.02f;
+                                            addvel.Y = (float)Math.Sin(phase) * 4.0f;
                                         }
                                         if (firedelay > 0)
                                         {
@@ -849,7 +849,7 @@ namespace Nostalgya
                                         }
                                         if (health < 120)
                                         {
-                                            single += 0.001f;
+                                            phase += 0.001f;
                                             float addypos = position.Y - 360;
                                             if (addypos < -200)
                                             {
@@ -861,7 +861,7 @@ namespace Nostalgya
                                             }
                                             else
                                             {
-                                                addvel.Y -= (float)Math.Cos(single * MathHelper.TwoPi * 2.0f) * 2.0f;
+                                                addvel.Y -= (float)Math.Cos(phase * MathHelper.TwoPi * 2.0f) * 2.0f;
                                             }
                                             animFrame = (120 - health) / 40 + 5;
                                             enemyfire = 40;
@@ -873,11 +873,11 @@ namespace Nostalgya
                                                 addvel.X -= (float)Math.Cos(animFrame * MathHelper.Pi) * 15.0f;
                                                 addvel.Y -= (float)Math.Cos(animFrame * MathHelper.TwoPi) * 3.0f;
                                                 animFrame += 0.005f;
-                                                single = 1;
+                                                phase = 1;
                                             }
                                             else if (animFrame < 4)
                                             {
-                                                if (single > 0)
+                                                if (phase > 0)
                                                     animFrame += 0.05f;
                                                 else
                                                 {
@@ -894,7 +894,7 @@ namespace Nostalgya
                                                 if (animFrame >= 5)
                                                 {
                                                     animFrame = 3.9f;
-                                                    single = -1;
+                                                    phase = -1;
                                                 }
                                                 if (firedelay > 0)
                                                     firedelay--;
@@ -944,18 +944,18 @@ namespace Nostalgya
                                         }
                                         break;
                                     case ShipLevel.Four:
-                                        single += 0.03f;
-                                        if (single > MathHelper.TwoPi * 2)
+                                        phase += 0.03f;
+                                        if (phase > MathHelper.TwoPi * 2)
                                         {
-                                            single = 0;
+                                            phase = 0;
                                         }
-                                        float xaddamount = (float)Math.Sin(single) * 3.0f;
-                                        if (single >= MathHelper.TwoPi)
+                                        float xaddamount = (float)Math.Sin(phase) * 3.0f;
+                                        if (phase >= MathHelper.TwoPi)
                                         {
                                             xaddamount = -xaddamount;
                                         }
 
-                                        addvel = new Vector2(xaddamount, (float)Math.Cos(single) * 3);
+                                        addvel = new Vector2(xaddamount, (float)Math.Cos(phase) * 3);
 
                                         if (position.X > 1067)
                                         {
