@@ -207,7 +207,7 @@ namespace Nostalgya
                     Bonus bonus;
                     if (ship.Level == Ship.ShipLevel.Six) {
                         // Megameteorite, 1-in-3 chance of containing a max, shields or magma token
-                        bonus = new Bonus((Player.WeaponType)(Player.WeaponType.Max + random.Next(3)), ship.Position);
+                        bonus = new Bonus(Player.WeaponType.Max + random.Next(3), ship.Position);
                     } else {
                         // Speedy, Missle, Bubble, Laser, Napalm
                         bonus = new Bonus((Player.WeaponType)ship.Level, ship.Position);

@@ -514,7 +514,7 @@ namespace Nostalgya
 			  Texture2D white=Game.ContentManager.Load<Texture2D>(Game.Settings.MediaPath+"textures\\white");
 			  batch.Begin();
 			  Vector4 col=Color.Black.ToVector4();
-			  col.W=(float)levelEndFade/255.0f;
+			  col.W=levelEndFade/255.0f;
 			  if (levelEndFade<255)
 			  {
 			    if (++levelEndFade==255)

@@ -107,7 +107,7 @@ namespace Nostalgya
             get { return pilot; }
             set { pilot = value; lives = pilotInfoLives[pilot]; speed = pilotInfoSpeed[pilot]; }
         }
-        public int Thrust { get { return (int)((float)thrust / 100); } }
+        public int Thrust { get { return thrust / 100; } }
         public enum WeaponType { Default, Max, Photon, Plasma, Magma, Pulverizer, Missile, HomingMissile, Shield };
         #endregion
 
@@ -256,12 +256,11 @@ namespace Nostalgya
                         level = 1;
                     }
                     bullets.AddPlayerBullet(index, position, weapon, weaponLevels[w], weaponDamage[w] * level);
-                    int i = (int)weapon;
-                    fireDelay = weaponFireRate[i];
-                    Sound.PlayCue(Sounds.Fire + i);
+                    fireDelay = weaponFireRate[w];
+                    Sound.PlayCue(Sounds.Fire + w);
                     //Ammo use
-                    ammo -= weaponAmmoUsage[i];
-                    if (ammo < weaponAmmoUsage[i])
+                    ammo -= weaponAmmoUsage[w];
+                    if (ammo < weaponAmmoUsage[w])
                     {
                         ammo = 1;
                         weapon = WeaponType.Default;
@@ -339,7 +338,7 @@ namespace Nostalgya
             {
                 Texture2D thrust = Game.ContentManager.Load<Texture2D>(Game.Settings.MediaPath + @"textures\thrust");
                 Vector4 col = Vector4.One;
-                col.W = (float)thrustAlpha / 255f;
+                col.W = thrustAlpha / 255f;
                 batch.Draw(thrust, new Vector2(position.X - 24, position.Y), null, new Color(col), 0, new Vector2(thrust.Width, thrust.Height / 2), 1, SpriteEffects.None, .3f);
                 //Thrust trail
                 if (Physio.random.Next(100) < 40)
@@ -352,8 +351,7 @@ namespace Nostalgya
         public Vector2 GetShieldPosition(int i)
         {
             Matrix rot = Matrix.CreateRotationZ(shieldRot + (i * (2.0943951f)));//120*
-            Vector2 ppos = Vector2.Transform(new Vector2(80, 0), rot) + (position - new Vector2(16, 16));
-            return ppos;
+            return Vector2.Transform(new Vector2(80, 0), rot) + (position - new Vector2(16, 16));
         }
 
         public void SetWeapon(WeaponType type)

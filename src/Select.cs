@@ -167,7 +167,7 @@ namespace Nostalgya
                 for (int i = 0; i < numpilots; i++)
                 {
                     Rectangle subImage = new Rectangle(i * w, 0, w, pilots.Height);
-                    float x = ((float)(426) * (float)(i % halfnumpilots)), y = ((float)(h) * (float)(i / (numpilots / 2))) + (360 * p) + 25;
+                    float x = 426 * (i % halfnumpilots), y = h * (i / (numpilots / 2)) + (360 * p) + 25;
 
                     Color c;
                     if (ready[(p + 1) % 2] && i == selection[(p + 1) % 2])
@@ -190,13 +190,13 @@ namespace Nostalgya
                 {
                     Vector4 vclrSel = colors[p].ToVector4();
                     vclrSel.W = selectionBlend[p] > 1.0f ? 2 - selectionBlend[p] : selectionBlend[p];
-                    batch.Draw(sel, new Vector2((float)(426) * (float)(selection[p] % halfnumpilots), ((float)(h) * (float)(selection[p] / (numpilots / 2))) + (360 * p) + 25), new Color(vclrSel));
+                    batch.Draw(sel, new Vector2(426 * (selection[p] % halfnumpilots), h * (selection[p] / (numpilots / 2)) + (360 * p) + 25), new Color(vclrSel));
                     selectionBlend[p] += 0.02f;
                     if (selectionBlend[p] > 1.5f) selectionBlend[p] = 0.5f;
                 }
                 else
                 {
-                    batch.Draw(sel, new Vector2((float)(426) * (float)(selection[p] % halfnumpilots), ((float)(h) * (float)(selection[p] / (numpilots / 2))) + (360 * p) + 25), Color.DarkGray);
+                    batch.Draw(sel, new Vector2(426 * (selection[p] % halfnumpilots), h * (selection[p] / (numpilots / 2)) + (360 * p) + 25), Color.DarkGray);
                 }
 
                 p++;

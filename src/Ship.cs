@@ -412,7 +412,7 @@ namespace Nostalgya
             this.type = shipInfoTypes[index];
             this.level = shipInfoLevels[index];
 
-            if ((int)(shipInfoTypes[index]) >= (int)(ShipType.Asteroid))
+            if (shipInfoTypes[index] >= ShipType.Asteroid)
             {
                 textures[index] = Game.ContentManager.Load<Texture2D>(Game.Settings.MediaPath + @"textures\enemies\" + shipInfoFileNames[index]);
             }
@@ -423,7 +423,7 @@ namespace Nostalgya
             if(shipInfoTypes[index]==ShipType.Boss&&shipInfoLevels[index]==ShipLevel.Four)
                 texturechain = Game.ContentManager.Load<Texture2D>(Game.Settings.MediaPath + @"textures\enemies\chainsphere");
             
-            size = new Vector2((float)(textures[index].Width / shipInfoTotalFrames[index]), (float)textures[index].Height);
+            size = new Vector2(textures[index].Width / shipInfoTotalFrames[index], textures[index].Height);
             center = size / 2.0f;
 
             health = shipInfoHealth[index];
@@ -448,7 +448,7 @@ namespace Nostalgya
                 return;
             }
 
-            if ((int)(type) > (int)(ShipType.PlayerTwo))
+            if (type > ShipType.PlayerTwo)
             {
                 if (!paused)
                 {
