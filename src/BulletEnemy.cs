@@ -50,7 +50,7 @@ namespace Nostalgya
 
         public override void Update(TimeSpan time, TimeSpan elapsedTime)
         {
-            if (position.X - size.X > 1280 || position.Y + size.Y < 0 || position.Y - size.Y > 720 || position.X + size.X < 0)
+            if (position.X - size.X > Game.ScrWidth || position.Y + size.Y < 0 || position.Y - size.Y > Game.ScrHeight || position.X + size.X < 0)
             {
                 delete = true;
                 return;

@@ -53,7 +53,7 @@ namespace Nostalgya
 
         public override void Update(TimeSpan time, TimeSpan elapsedTime)
         {
-            if (position.X - size.X * 2 > 1280 || position.Y + size.Y < 0 || position.Y - size.Y > 760 || position.X + size.X < 0)
+            if (position.X - size.X * 2 > Game.ScrWidth || position.Y + size.Y < 0 || position.Y - size.Y > 760 || position.X + size.X < 0)
             {
                 delete = true;
             }
@@ -75,7 +75,7 @@ namespace Nostalgya
                 #region Homing Missile
                 else if (type == Player.WeaponType.HomingMissile)
                 {
-                    Vector2 target = new Vector2(1280 + 100, 360);
+                    Vector2 target = new Vector2(Game.ScrWidth + 100, 360);
                     if (targetShip != null)
                     {
                         if (targetShip.Delete)

@@ -54,7 +54,7 @@ namespace Nostalgya
                     int ofs = (int)textofs;
                     for (int i = 0; i < 30; i++)
                     {
-                        Rectangle r = new Rectangle(i * 42, 0, ofs, 720);
+                        Rectangle r = new Rectangle(i * 42, 0, ofs, Game.ScrHeight);
                         batch.Draw(intro, r, r, Color.White);
                     }
                 }

@@ -20,8 +20,8 @@ namespace Nostalgya
                 stars[i].p.X -= stars[i].speed;
 
                 if (stars[i].p.X < 0) {
-                    stars[i].p.Y = random.Next(720);
-                    stars[i].p.X = 1280f;
+                    stars[i].p.Y = random.Next(Game.ScrHeight);
+                    stars[i].p.X = Game.ScrWidth;
                     stars[i].speed = random.Next(5) + 2;
                 } else {
                     batch.Draw(dotTexture, new Rectangle((int)(stars[i].p.X), (int)(stars[i].p.Y), 1, 1), Color.White);

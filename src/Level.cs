@@ -109,15 +109,15 @@ namespace Nostalgya
     {
       scrollOffset=Vector2.Zero;
       GraphicsDevice device = Game.Device;
-      postRT=new RenderTarget2D(device,1280,720,false,device.PresentationParameters.BackBufferFormat, DepthFormat.None);
+      postRT=new RenderTarget2D(device,Game.ScrWidth,Game.ScrHeight,false,device.PresentationParameters.BackBufferFormat, DepthFormat.None);
       blurEffect=Game.ContentManager.Load<Effect>(Game.Settings.MediaPath+"Effects\\SimpleBlur");
 
       // create stars
       stars=new Star[max_stars];
       for (int i=0; i<max_stars; i++)
       {
-        stars[i].p.Y=random.Next(720);
-        stars[i].p.X=random.Next(1280);
+        stars[i].p.Y=random.Next(Game.ScrHeight);
+        stars[i].p.X=random.Next(Game.ScrWidth);
         stars[i].speed=random.Next(5)+2;
       }
 
@@ -330,7 +330,7 @@ namespace Nostalgya
         }
         if (!jumpIn)
         {
-          if (Math.Abs(scrollOffset.X)<1280*4)
+          if (Math.Abs(scrollOffset.X)<Game.ScrWidth*4)
           {
             scrollOffset.X-=0.5f;
             if (scrollOffset.X==-4480)
@@ -353,7 +353,7 @@ namespace Nostalgya
           {
             case Ship.ShipType.Asteroid:
               velocity=new Vector2(-(random.Next(4)+3),random.Next(3)-1);
-              y=(random.Next(720)/32)*32;
+              y=(random.Next(Game.ScrHeight)/32)*32;
               break;
             case Ship.ShipType.Attack:
               velocity=new Vector2(enemyWave.pos.Y>360? 1 : -1,0);
@@ -395,7 +395,7 @@ namespace Nostalgya
           }
           Vector2 center2=new Vector2(ship.Center.X,0);
           if (velocity.X<=0)
-            ship.Position+=new Vector2(1280,0)+center2;
+            ship.Position+=new Vector2(Game.ScrWidth,0)+center2;
           else
             ship.Position-=center2;
           switch (type)
@@ -412,9 +412,9 @@ namespace Nostalgya
                 ship.Position-=center2;
               break;
             case Ship.ShipType.UFO:
-              ship.Position=new Vector2((random.Next(1280/2)/64)*64,0);
+              ship.Position=new Vector2((random.Next(Game.ScrWidth/2)/64)*64,0);
               if (velocity.X>=0)
-                ship.Position+=new Vector2(1280/2,0);
+                ship.Position+=new Vector2(Game.ScrWidth/2,0);
               break;
             case Ship.ShipType.Transporter:
               ship.Velocity=-ship.Velocity;
@@ -470,12 +470,12 @@ namespace Nostalgya
 		{
 			// backdrop
 			batch.Begin(SpriteSortMode.Immediate, BlendState.Opaque);
-      int screen=(int)(Math.Abs(scrollOffset.X)/1280);
-      Vector2 pos=new Vector2(scrollOffset.X+screen*1280,scrollOffset.Y);
+      int screen=(int)(Math.Abs(scrollOffset.X)/Game.ScrWidth);
+      Vector2 pos=new Vector2(scrollOffset.X+screen*Game.ScrWidth,scrollOffset.Y);
       batch.Draw(backdrop[screen],pos,Color.White);
       if (++screen<backdrop_screens)
       {
-        pos.X+=1280;
+        pos.X+=Game.ScrWidth;
         batch.Draw(backdrop[screen],pos,Color.White);
       }
 			batch.End();
@@ -495,8 +495,8 @@ namespace Nostalgya
 				for (int i=0; i<foregroundOfs[level].Length; i++)
 				{
 					int index=foregroundIdx[level][i];
-					Vector2 foregroundPos=new Vector2(scrollOffset.X+foregroundOfs[level][i],720-foreground[index].Height);
-					if (foregroundPos.X>1280 || foregroundPos.X+foreground[index].Width<0)
+					Vector2 foregroundPos=new Vector2(scrollOffset.X+foregroundOfs[level][i],Game.ScrHeight-foreground[index].Height);
+					if (foregroundPos.X>Game.ScrWidth || foregroundPos.X+foreground[index].Width<0)
 						continue;
 					batch.Draw(foreground[index],foregroundPos,null,Color.White,0,Vector2.Zero,1.0f,foregroundFlip[level][i],0.8f);
 				}
@@ -523,7 +523,7 @@ namespace Nostalgya
 			        ship.Paused=true;
 			    }
 			  }
-			  batch.Draw(white,new Rectangle(0,0,1280,720),new Color(col));
+			  batch.Draw(white,new Rectangle(0,0,Game.ScrWidth,Game.ScrHeight),new Color(col));
 			  batch.End();
       }
 
@@ -667,10 +667,10 @@ namespace Nostalgya
 
       // blur bloom filter and combine with original screen
       Game.Device.SetRenderTarget(renderTarget);
-      blurEffect.Parameters["ScrWidthRatio"].SetValue(blurOffset/1280.0f);
-      blurEffect.Parameters["ScrHeightRatio"].SetValue(blurOffset/720.0f);
-      blurEffect.Parameters["ScrWidthRatio2"].SetValue(blurOffset/2/1280.0f);
-      blurEffect.Parameters["ScrHeightRatio2"].SetValue(blurOffset/2/720.0f);
+      blurEffect.Parameters["ScrWidthRatio"].SetValue(blurOffset/Game.ScrWidth);
+      blurEffect.Parameters["ScrHeightRatio"].SetValue(blurOffset/Game.ScrHeight);
+      blurEffect.Parameters["ScrWidthRatio2"].SetValue(blurOffset/2/Game.ScrWidth);
+      blurEffect.Parameters["ScrHeightRatio2"].SetValue(blurOffset/2/Game.ScrHeight);
       blurEffect.Parameters["Threshold"].SetValue(threshold);
       blurEffect.CurrentTechnique=blurEffect.Techniques["SimpleBlur"];
       batch.Begin(SpriteSortMode.Immediate,BlendState.Opaque,null,null,null,blurEffect);

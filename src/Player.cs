@@ -428,17 +428,17 @@ namespace Nostalgya
 
         protected void ScreenClip()
         {
-            if (position.X + center.X > 1280)
+            if (position.X + center.X > Game.ScrWidth)
             {
-                position.X = 1280 - center.X;
+                position.X = Game.ScrWidth - center.X;
             }
             else if (position.X < center.X)
             {
                 position.X = center.X;
             }
-            if (position.Y + center.Y > 720)
+            if (position.Y + center.Y > Game.ScrHeight)
             {
-                position.Y = 720 - center.Y;
+                position.Y = Game.ScrHeight - center.Y;
             }
             else if (position.Y < center.Y + 80)
             {

@@ -481,7 +481,7 @@ namespace Nostalgya
                                 if (velocity.X > 0)
                                 {
                                     velocity.X += 0.1f;
-                                    if (position.X > 1280 + size.X)
+                                    if (position.X > Game.ScrWidth + size.X)
                                     {
                                         // Reverse Direction
                                         velocity.X = -4;
@@ -531,7 +531,7 @@ namespace Nostalgya
                                                           new Vector3(1.0f, 0.8f, 0), new Vector3(1, 0, 0),
                                                           1.3f, 500);
                                 }
-                                else if (position.Y < 0 || position.Y > 720)
+                                else if (position.Y < 0 || position.Y > Game.ScrHeight)
                                 {
                                     velocity.Y = -velocity.Y;
                                 }
@@ -798,7 +798,7 @@ namespace Nostalgya
                                 break;
                             case ShipType.Platform:
                                 addvel = new Vector2(-0.5f, 0);
-                                rotation = (float)(Math.PI / 2.0f);
+                                rotation = MathHelper.PiOver2;
                                 break;
                             case ShipType.Cannon:
                                 addvel = new Vector2(-0.5f, 0);
@@ -907,7 +907,7 @@ namespace Nostalgya
                                                 }
                                             }
                                         }
-                                        rotation = (float)(Math.PI / 2.0f);
+                                        rotation = MathHelper.PiOver2;
                                         break;
                                     case ShipLevel.Three:
                                         if (position.X > 1120)
@@ -963,7 +963,7 @@ namespace Nostalgya
                                         }
                                         if (firedelay > 0)
                                             firedelay--;
-                                        else if (position.X < 1280)
+                                        else if (position.X < Game.ScrWidth)
                                         {
                                             firedelay = random.Next(30) + 40;
                                             bullets.AddEnemyBullet(position + new Vector2(-128, 20),
@@ -1038,7 +1038,7 @@ namespace Nostalgya
             {
                 batch.Begin();
                 Vector2 rotatezero = position + new Vector2(-50, 20);
-                Vector2 currentvec = new Vector2(1280, 600) - rotatezero;
+                Vector2 currentvec = new Vector2(Game.ScrWidth, 600) - rotatezero;
                 float dist = currentvec.Length();
                 float max = (texturechain.Width * 10) - dist;
                 max /= 5;
