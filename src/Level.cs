@@ -319,16 +319,16 @@ namespace Nostalgya
       }
       if (levelEndFade<255)
       {
-        bool jumpIn=false;
+        bool holdScroll=false;
         foreach (Ship ship in shipList)
         {
           if (ship.Type==Ship.ShipType.Bouncer && ship.Level==Ship.ShipLevel.Three)
           {
-            jumpIn=true; // noch boss da, nicht scrollen
+            holdScroll=true; // noch boss da, nicht scrollen
             break;
           }
         }
-        if (!jumpIn)
+        if (!holdScroll)
         {
           if (Math.Abs(scrollOffset.X)<Game.ScrWidth*4)
           {
