@@ -1093,6 +1093,10 @@ namespace Nostalgya
 
         private void RotationFromDir(Vector2 dir)
         {
+            if (dir == Vector2.Zero)
+            {
+                return;
+            }
             rotation = -((float)Math.Asin(Vector2.Normalize(dir).Y));
             if (dir.X > 0)
             {

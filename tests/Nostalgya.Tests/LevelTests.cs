@@ -91,6 +91,12 @@ namespace Nostalgya.Tests
                 foreach (Ship s in level.Ships) first = s;
                 Assert.Equal(Ship.ShipType.Mosquito, first.Type);
                 Assert.True(first.Position.X > 1280);
+
+                // A Cylon that has reached the player stops there, still facing its way.
+                Ship cylon = new Ship(Ship.FindShipIndex(Ship.ShipType.Cylon, Ship.ShipLevel.One), Vector2.Zero, Game.Players[0].Position);
+                level.Ships.Add(cylon);
+                Frames(level, 1);
+                Assert.False(float.IsNaN(cylon.Rotation));
             });
         }
 
